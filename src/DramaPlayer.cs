@@ -4,12 +4,7 @@ using Il2CppInterop.Common;
 using Il2CppInterop.Common.Attributes;
 using Il2CppInterop.Runtime;
 using Il2CppInterop.Runtime.InteropTypes;
-using Il2CppInterop.Runtime.InteropTypes.Fields;
-using Il2CppInterop.Runtime.InteropTypes.Arrays;
-using Il2CppInterop.Runtime.Runtime;
 using Il2CppSystem.Runtime.CompilerServices;
-using ST.Combat.Interfaces;
-using ST.Combat.Interfaces.Drama;
 using UnityEngine;
 
 namespace ST.Combat.InterfaceAdapters;
