@@ -5,12 +5,8 @@ using ST.Combat.InterfaceAdapters;
 using UnityEngine;
 
 // The host: a character with a position, two transforms and a root object.
-IntPtr characterClass = IL2CPP.GetIl2CppClass("StandIn.dll", "StandIn", "Character");
-IntPtr character = IL2CPP.il2cpp_object_new(characterClass);
-unsafe
-{
-	*(Vector3*)(character + (int)IL2CPP.il2cpp_field_get_offset(IL2CPP.GetIl2CppField(characterClass, "position"))) = new Vector3(1, 2, 3);
-}
+ICharacterOnDrama onDrama = new(IL2CPP.il2cpp_object_new(IL2CPP.GetIl2CppClass("StandIn.dll", "StandIn", "Character")));
+onDrama.Position = new Vector3(1, 2, 3);
 Transform playerTransform = new(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<Transform>.NativeClassPtr));
 Transform baseTransform = new(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<Transform>.NativeClassPtr));
 GameObject root = new(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<GameObject>.NativeClassPtr));
@@ -18,7 +14,6 @@ GameObject root = new(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<GameObjec
 // The mod.
 DramaSignal signal = new();
 Console.WriteLine($"new DramaSignal(): IsDramaPlaying = {signal.IsDramaPlaying}");
-ICharacterOnDrama onDrama = new(character);
 DramaPlayer player = new(signal, playerTransform, baseTransform, onDrama, root);
 Console.WriteLine($"new DramaPlayer(...): holds the signal = {player._dramaSignal.Pointer == signal.Pointer}");
 Console.WriteLine($"character's Position = {onDrama.Position}");

@@ -10,10 +10,6 @@ namespace ST.Combat.InterfaceAdapters;
 /// </summary>
 public class ICharacterOnDrama : Il2CppObjectBase
 {
-	/// <summary>
-	/// Setter pointers for Position, Direction and FaceDirection are resolved in the static
-	/// constructor, but no property here exposes a setter.
-	/// </summary>
 	private static readonly IntPtr NativeMethodInfoPtr_get_Position_Public_Abstract_Virtual_New_get_Vector3_0;
 
 	private static readonly IntPtr NativeMethodInfoPtr_set_Position_Public_Abstract_Virtual_New_set_Void_Vector3_0;
@@ -50,6 +46,16 @@ public class ICharacterOnDrama : Il2CppObjectBase
 			// collected.
 			return *(Vector3*)(void*)IL2CPP.il2cpp_object_unbox(intPtr);
 		}
+		[CallerCount(0)]
+		set
+		{
+			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			void** ptr = stackalloc void*[1];
+			*ptr = &value;
+			IntPtr num = default(IntPtr);
+			IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_set_Position_Public_Abstract_Virtual_New_set_Void_Vector3_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, ref num);
+			Il2CppException.RaiseExceptionIfNecessary(num);
+		}
 	}
 
 	public virtual unsafe Vector3 Direction
@@ -63,6 +69,16 @@ public class ICharacterOnDrama : Il2CppObjectBase
 			Il2CppException.RaiseExceptionIfNecessary(num);
 			return *(Vector3*)(void*)IL2CPP.il2cpp_object_unbox(intPtr);
 		}
+		[CallerCount(0)]
+		set
+		{
+			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			void** ptr = stackalloc void*[1];
+			*ptr = &value;
+			IntPtr num = default(IntPtr);
+			IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_set_Direction_Public_Abstract_Virtual_New_set_Void_Vector3_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, ref num);
+			Il2CppException.RaiseExceptionIfNecessary(num);
+		}
 	}
 
 	public virtual unsafe Vector3 FaceDirection
@@ -75,6 +91,16 @@ public class ICharacterOnDrama : Il2CppObjectBase
 			IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_get_FaceDirection_Public_Abstract_Virtual_New_get_Vector3_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref num);
 			Il2CppException.RaiseExceptionIfNecessary(num);
 			return *(Vector3*)(void*)IL2CPP.il2cpp_object_unbox(intPtr);
+		}
+		[CallerCount(0)]
+		set
+		{
+			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			void** ptr = stackalloc void*[1];
+			*ptr = &value;
+			IntPtr num = default(IntPtr);
+			IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_set_FaceDirection_Public_Abstract_Virtual_New_set_Void_Vector3_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, ref num);
+			Il2CppException.RaiseExceptionIfNecessary(num);
 		}
 	}
 

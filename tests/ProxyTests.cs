@@ -130,6 +130,18 @@ public unsafe class ProxyTests
 	}
 
 	[Fact]
+	public void Character_SettersWriteWhatTheGettersReadBack()
+	{
+		ICharacterOnDrama character = NewCharacter();
+		character.Position = new Vector3(1, 2, 3);
+		character.Direction = new Vector3(4, 5, 6);
+		character.FaceDirection = new Vector3(7, 8, 9);
+		Assert.Equal(new Vector3(1, 2, 3), character.Position);
+		Assert.Equal(new Vector3(4, 5, 6), character.Direction);
+		Assert.Equal(new Vector3(7, 8, 9), character.FaceDirection);
+	}
+
+	[Fact]
 	public void Wrapping_SharesTheNativeObject_AndFaultsComeBackAsExceptions()
 	{
 		DramaSignal signal = new();
