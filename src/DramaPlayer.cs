@@ -73,11 +73,11 @@ public class DramaPlayer : Il2CppSystem.Object
 		{
 			get
 			{
-				return *(int*)(void*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr___1__state));
+				return *(int*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr___1__state));
 			}
 			set
 			{
-				*(int*)(void*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr___1__state)) = value;
+				*(int*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr___1__state)) = value;
 			}
 		}
 
@@ -96,7 +96,7 @@ public class DramaPlayer : Il2CppSystem.Object
 		{
 			get
 			{
-				IntPtr valuePtr = *(IntPtr*)(void*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr___4__this));
+				IntPtr valuePtr = *(IntPtr*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr___4__this));
 				// A zero pointer in the field maps to null instead of a wrapper around address
 				// zero.
 				return valuePtr == IntPtr.Zero ? null : new DramaPlayer(valuePtr);
@@ -115,7 +115,7 @@ public class DramaPlayer : Il2CppSystem.Object
 		{
 			get
 			{
-				IntPtr valuePtr = *(IntPtr*)(void*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_playerCharacter));
+				IntPtr valuePtr = *(IntPtr*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_playerCharacter));
 				return valuePtr == IntPtr.Zero ? null : new ICharacterOnDrama(valuePtr);
 			}
 			set
@@ -144,7 +144,7 @@ public class DramaPlayer : Il2CppSystem.Object
 			IntPtr exc = default(IntPtr);
 			// MoveNext runs on the unboxed struct data, not the boxed wrapper, so state changes
 			// made by the native step land in the same memory the field properties read.
-			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_MoveNext_Private_Virtual_Final_New_Void_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)null, ref exc);
+			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_MoveNext_Private_Virtual_Final_New_Void_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), null, ref exc);
 			Il2CppException.RaiseExceptionIfNecessary(exc);
 		}
 
@@ -159,7 +159,7 @@ public class DramaPlayer : Il2CppSystem.Object
 			// The state machine is a value type, so the invoke target is the unboxed payload;
 			// passing the boxed object pointer would shift every field offset by the object
 			// header.
-			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_SetStateMachine_Private_Virtual_Final_New_Void_IAsyncStateMachine_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), (void**)ptr, ref exc);
+			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_SetStateMachine_Private_Virtual_Final_New_Void_IAsyncStateMachine_0, IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(this)), ptr, ref exc);
 			Il2CppException.RaiseExceptionIfNecessary(exc);
 		}
 	}
@@ -187,7 +187,7 @@ public class DramaPlayer : Il2CppSystem.Object
 	{
 		get
 		{
-			IntPtr valuePtr = *(IntPtr*)(void*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__dramaSignal));
+			IntPtr valuePtr = *(IntPtr*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__dramaSignal));
 			return valuePtr == IntPtr.Zero ? null : new DramaSignal(valuePtr);
 		}
 		set
@@ -201,7 +201,7 @@ public class DramaPlayer : Il2CppSystem.Object
 	{
 		get
 		{
-			IntPtr valuePtr = *(IntPtr*)(void*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__playerTransform));
+			IntPtr valuePtr = *(IntPtr*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__playerTransform));
 			return valuePtr == IntPtr.Zero ? null : new Transform(valuePtr);
 		}
 		set
@@ -215,7 +215,7 @@ public class DramaPlayer : Il2CppSystem.Object
 	{
 		get
 		{
-			IntPtr valuePtr = *(IntPtr*)(void*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__baseTransform));
+			IntPtr valuePtr = *(IntPtr*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__baseTransform));
 			return valuePtr == IntPtr.Zero ? null : new Transform(valuePtr);
 		}
 		set
@@ -229,7 +229,7 @@ public class DramaPlayer : Il2CppSystem.Object
 	{
 		get
 		{
-			IntPtr valuePtr = *(IntPtr*)(void*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__baseCharacter));
+			IntPtr valuePtr = *(IntPtr*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__baseCharacter));
 			return valuePtr == IntPtr.Zero ? null : new ICharacterOnDrama(valuePtr);
 		}
 		set
@@ -243,7 +243,7 @@ public class DramaPlayer : Il2CppSystem.Object
 	{
 		get
 		{
-			IntPtr valuePtr = *(IntPtr*)(void*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__dramaRootObject));
+			IntPtr valuePtr = *(IntPtr*)(IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__dramaRootObject));
 			return valuePtr == IntPtr.Zero ? null : new GameObject(valuePtr);
 		}
 		set
@@ -268,7 +268,7 @@ public class DramaPlayer : Il2CppSystem.Object
 		ptr[2] = (void*)IL2CPP.Il2CppObjectBaseToPtr(baseTransform);
 		ptr[3] = (void*)IL2CPP.Il2CppObjectBaseToPtr(baseCharacter);
 		ptr[4] = (void*)IL2CPP.Il2CppObjectBaseToPtr(dramaRootObject);
-		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_DramaSignal_Transform_Transform_ICharacterOnDrama_GameObject_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref exc);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_DramaSignal_Transform_Transform_ICharacterOnDrama_GameObject_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, ref exc);
 		// A managed exception is raised here if the native constructor threw, so a failed
 		// construction never returns normally.
 		Il2CppException.RaiseExceptionIfNecessary(exc);
@@ -282,7 +282,7 @@ public class DramaPlayer : Il2CppSystem.Object
 		IntPtr exc = default(IntPtr);
 		void** ptr = stackalloc void*[1];
 		*(IntPtr*)ptr = IL2CPP.Il2CppObjectBaseToPtr(playerCharacter);
-		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Play_Public_Void_ICharacterOnDrama_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref exc);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Play_Public_Void_ICharacterOnDrama_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, ref exc);
 		// Only exceptions thrown synchronously before the first await reach this check.
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
@@ -293,11 +293,11 @@ public class DramaPlayer : Il2CppSystem.Object
 	{
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 		IntPtr exc = default(IntPtr);
-		IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__Play_b__6_0_Private_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exc);
+		IntPtr result = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__Play_b__6_0_Private_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
 		Il2CppException.RaiseExceptionIfNecessary(exc);
 		// The native call returns the boolean boxed, so it must be unboxed before reading; a null
 		// result would fault here rather than yield false.
-		return *(bool*)(void*)IL2CPP.il2cpp_object_unbox(result);
+		return *(bool*)IL2CPP.il2cpp_object_unbox(result);
 	}
 
 	/// <summary>

@@ -28,11 +28,11 @@ public class DramaSignal : Il2CppSystem.Object
         {
             // Reads the raw field at object base plus field offset; no native method runs, so
             // StartDrama and FinishDrama logic is skipped both here and in the setter.
-            return *(bool*)((nint)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)this) + IL2CPP.il2cpp_field_get_offset(DramaSignal.NativeFieldInfoPtr__isDramaPlaying)));
+            return *(bool*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + IL2CPP.il2cpp_field_get_offset(DramaSignal.NativeFieldInfoPtr__isDramaPlaying));
         }
         set
         {
-            *(bool*)((nint)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)this) + IL2CPP.il2cpp_field_get_offset(DramaSignal.NativeFieldInfoPtr__isDramaPlaying))) = value;
+            *(bool*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + IL2CPP.il2cpp_field_get_offset(DramaSignal.NativeFieldInfoPtr__isDramaPlaying)) = value;
         }
     }
 
@@ -41,10 +41,10 @@ public class DramaSignal : Il2CppSystem.Object
     {
         // The result is discarded; this call only throws early if the wrapper has no native
         // object.
-        IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)this);
+        IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
         IntPtr exception = default;
         // No arguments are passed, so the argument array is null.
-        IL2CPP.il2cpp_runtime_invoke(DramaSignal.NativeMethodInfoPtr_FinishDrama_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)this), (void**)null, ref exception);
+        IL2CPP.il2cpp_runtime_invoke(DramaSignal.NativeMethodInfoPtr_FinishDrama_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exception);
         // A native exception only comes back through the out pointer; without this check a failure
         // would pass silently.
         Il2CppException.RaiseExceptionIfNecessary(exception);
@@ -53,9 +53,9 @@ public class DramaSignal : Il2CppSystem.Object
     [CallerCount(11), CachedScanResults(RefRangeStart = 248866, RefRangeEnd = 248877, XrefRangeStart = 248866, XrefRangeEnd = 248877, MetadataInitTokenRva = 0, MetadataInitFlagRva = 0)]
     public unsafe void StartDrama()
     {
-        IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)this);
+        IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
         IntPtr exception = default;
-        IL2CPP.il2cpp_runtime_invoke(DramaSignal.NativeMethodInfoPtr_StartDrama_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)this), (void**)null, ref exception);
+        IL2CPP.il2cpp_runtime_invoke(DramaSignal.NativeMethodInfoPtr_StartDrama_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exception);
         Il2CppException.RaiseExceptionIfNecessary(exception);
     }
 
@@ -64,9 +64,9 @@ public class DramaSignal : Il2CppSystem.Object
         [CallerCount(2), CachedScanResults(RefRangeStart = 36780, RefRangeEnd = 36782, XrefRangeStart = 36780, XrefRangeEnd = 36782, MetadataInitTokenRva = 0, MetadataInitFlagRva = 0)]
         get
         {
-            IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)this);
+            IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
             IntPtr exception = default;
-            IntPtr result = IL2CPP.il2cpp_runtime_invoke(DramaSignal.NativeMethodInfoPtr_get_IsDramaPlaying_Public_get_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)this), (void**)null, ref exception);
+            IntPtr result = IL2CPP.il2cpp_runtime_invoke(DramaSignal.NativeMethodInfoPtr_get_IsDramaPlaying_Public_get_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exception);
             Il2CppException.RaiseExceptionIfNecessary(exception);
             // The invoke result is a boxed bool; unboxing yields a pointer to its value.
             return *(bool*)IL2CPP.il2cpp_object_unbox(result);
@@ -77,7 +77,7 @@ public class DramaSignal : Il2CppSystem.Object
     public unsafe DramaSignal() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<DramaSignal>.NativeClassPtr))
     {
         IntPtr exception = default;
-        IL2CPP.il2cpp_runtime_invoke(DramaSignal.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)this), (void**)null, ref exception);
+        IL2CPP.il2cpp_runtime_invoke(DramaSignal.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exception);
         Il2CppException.RaiseExceptionIfNecessary(exception);
     }
 

@@ -44,7 +44,7 @@ public class ICharacterOnDrama : Il2CppObjectBase
 			// il2cpp_runtime_invoke returns a boxed Vector3; unboxing gives a pointer to its
 			// fields, and the dereference copies them into a managed struct before the box can be
 			// collected.
-			return *(Vector3*)(void*)IL2CPP.il2cpp_object_unbox(intPtr);
+			return *(Vector3*)IL2CPP.il2cpp_object_unbox(intPtr);
 		}
 		[CallerCount(0)]
 		set
@@ -67,7 +67,7 @@ public class ICharacterOnDrama : Il2CppObjectBase
 			IntPtr num = default(IntPtr);
 			IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_get_Direction_Public_Abstract_Virtual_New_get_Vector3_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref num);
 			Il2CppException.RaiseExceptionIfNecessary(num);
-			return *(Vector3*)(void*)IL2CPP.il2cpp_object_unbox(intPtr);
+			return *(Vector3*)IL2CPP.il2cpp_object_unbox(intPtr);
 		}
 		[CallerCount(0)]
 		set
@@ -90,7 +90,7 @@ public class ICharacterOnDrama : Il2CppObjectBase
 			IntPtr num = default(IntPtr);
 			IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_get_FaceDirection_Public_Abstract_Virtual_New_get_Vector3_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref num);
 			Il2CppException.RaiseExceptionIfNecessary(num);
-			return *(Vector3*)(void*)IL2CPP.il2cpp_object_unbox(intPtr);
+			return *(Vector3*)IL2CPP.il2cpp_object_unbox(intPtr);
 		}
 		[CallerCount(0)]
 		set
