@@ -34,17 +34,17 @@ public class ICharacterOnDrama : Il2CppObjectBase
 			// Throws here for a wrapper whose native pointer is null, before any native call is
 			// made.
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr num = default(IntPtr);
+			IntPtr exc = default(IntPtr);
 			// The method is resolved per instance through il2cpp_object_get_virtual_method, so the
 			// concrete character class's override runs, not the abstract interface slot.
-			IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_get_Position_Public_Abstract_Virtual_New_get_Vector3_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref num);
-			// A native exception comes back through num rather than unwinding; this rethrows it as
+			IntPtr result = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_get_Position_Public_Abstract_Virtual_New_get_Vector3_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
+			// A native exception comes back through exc rather than unwinding; this rethrows it as
 			// a managed exception before the result is read.
-			Il2CppException.RaiseExceptionIfNecessary(num);
+			Il2CppException.RaiseExceptionIfNecessary(exc);
 			// il2cpp_runtime_invoke returns a boxed Vector3; unboxing gives a pointer to its
 			// fields, and the dereference copies them into a managed struct before the box can be
 			// collected.
-			return *(Vector3*)IL2CPP.il2cpp_object_unbox(intPtr);
+			return *(Vector3*)IL2CPP.il2cpp_object_unbox(result);
 		}
 		[CallerCount(0)]
 		set
@@ -52,9 +52,9 @@ public class ICharacterOnDrama : Il2CppObjectBase
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			void** ptr = stackalloc void*[1];
 			*ptr = &value;
-			IntPtr num = default(IntPtr);
-			IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_set_Position_Public_Abstract_Virtual_New_set_Void_Vector3_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, ref num);
-			Il2CppException.RaiseExceptionIfNecessary(num);
+			IntPtr exc = default(IntPtr);
+			IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_set_Position_Public_Abstract_Virtual_New_set_Void_Vector3_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, ref exc);
+			Il2CppException.RaiseExceptionIfNecessary(exc);
 		}
 	}
 
@@ -64,10 +64,10 @@ public class ICharacterOnDrama : Il2CppObjectBase
 		get
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr num = default(IntPtr);
-			IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_get_Direction_Public_Abstract_Virtual_New_get_Vector3_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref num);
-			Il2CppException.RaiseExceptionIfNecessary(num);
-			return *(Vector3*)IL2CPP.il2cpp_object_unbox(intPtr);
+			IntPtr exc = default(IntPtr);
+			IntPtr result = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_get_Direction_Public_Abstract_Virtual_New_get_Vector3_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
+			Il2CppException.RaiseExceptionIfNecessary(exc);
+			return *(Vector3*)IL2CPP.il2cpp_object_unbox(result);
 		}
 		[CallerCount(0)]
 		set
@@ -75,9 +75,9 @@ public class ICharacterOnDrama : Il2CppObjectBase
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			void** ptr = stackalloc void*[1];
 			*ptr = &value;
-			IntPtr num = default(IntPtr);
-			IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_set_Direction_Public_Abstract_Virtual_New_set_Void_Vector3_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, ref num);
-			Il2CppException.RaiseExceptionIfNecessary(num);
+			IntPtr exc = default(IntPtr);
+			IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_set_Direction_Public_Abstract_Virtual_New_set_Void_Vector3_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, ref exc);
+			Il2CppException.RaiseExceptionIfNecessary(exc);
 		}
 	}
 
@@ -87,10 +87,10 @@ public class ICharacterOnDrama : Il2CppObjectBase
 		get
 		{
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IntPtr num = default(IntPtr);
-			IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_get_FaceDirection_Public_Abstract_Virtual_New_get_Vector3_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref num);
-			Il2CppException.RaiseExceptionIfNecessary(num);
-			return *(Vector3*)IL2CPP.il2cpp_object_unbox(intPtr);
+			IntPtr exc = default(IntPtr);
+			IntPtr result = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_get_FaceDirection_Public_Abstract_Virtual_New_get_Vector3_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
+			Il2CppException.RaiseExceptionIfNecessary(exc);
+			return *(Vector3*)IL2CPP.il2cpp_object_unbox(result);
 		}
 		[CallerCount(0)]
 		set
@@ -98,9 +98,9 @@ public class ICharacterOnDrama : Il2CppObjectBase
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			void** ptr = stackalloc void*[1];
 			*ptr = &value;
-			IntPtr num = default(IntPtr);
-			IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_set_FaceDirection_Public_Abstract_Virtual_New_set_Void_Vector3_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, ref num);
-			Il2CppException.RaiseExceptionIfNecessary(num);
+			IntPtr exc = default(IntPtr);
+			IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_set_FaceDirection_Public_Abstract_Virtual_New_set_Void_Vector3_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr, ref exc);
+			Il2CppException.RaiseExceptionIfNecessary(exc);
 		}
 	}
 
@@ -112,18 +112,18 @@ public class ICharacterOnDrama : Il2CppObjectBase
 	public virtual unsafe void Hide()
 	{
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-		IntPtr num = default(IntPtr);
-		IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_Hide_Public_Abstract_Virtual_New_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref num);
-		Il2CppException.RaiseExceptionIfNecessary(num);
+		IntPtr exc = default(IntPtr);
+		IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_Hide_Public_Abstract_Virtual_New_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
+		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 
 	[CallerCount(0)]
 	public virtual unsafe void Show()
 	{
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-		IntPtr num = default(IntPtr);
-		IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_Show_Public_Abstract_Virtual_New_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref num);
-		Il2CppException.RaiseExceptionIfNecessary(num);
+		IntPtr exc = default(IntPtr);
+		IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_Show_Public_Abstract_Virtual_New_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
+		Il2CppException.RaiseExceptionIfNecessary(exc);
 	}
 
 	/// <summary>
